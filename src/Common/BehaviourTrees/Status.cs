@@ -1,0 +1,8 @@
+namespace Common.BehaviourTrees {
+	public enum Status
+	{
+		SUCCESS,
+		FAILURE,
+		RUNNING
+	}
+}
